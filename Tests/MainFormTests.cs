@@ -60,12 +60,12 @@ namespace Tests
         }
 
         [Fact]
-        public void SplitJoinsThePieces()
+        public void SplitShowsEachPieceOnItsOwnLine()
         {
             using (MainForm form = Show("a,b,c", ","))
             {
                 Click(form, "拆 分");
-                Assert.Equal("abc", form.ResultText.Text);
+                Assert.Equal("a\r\nb\r\nc\r\n", form.ResultText.Text);
                 Assert.Equal("替换完成", form.MessageLabel.Text);
             }
         }

@@ -59,11 +59,11 @@ namespace Business
         public override void ExecRegText(string input, string regStr)
         {
             WriteForm.ShowLabel("开始替换");
-            // Each piece is sent without a separator, so adjacent pieces run together on the form.
+            // Each piece gets a CRLF so that every piece appears on its own line.
             string[] retStr = Regex.Split(input, regStr, RegexOptions.IgnoreCase);
             for (int i = 0; i < retStr.Length; i++)
             {
-                WriteForm.ShowResultText(retStr[i]);
+                WriteForm.ShowResultText(retStr[i] + "\r\n");
             }
             WriteForm.ShowLabel("替换完成");
         }
