@@ -60,10 +60,10 @@ namespace Business
         {
             WriteForm.ShowLabel("开始替换");
             // Each piece gets a CRLF so that every piece appears on its own line.
-            string[] retStr = Regex.Split(input, regStr, RegexOptions.IgnoreCase);
-            for (int i = 0; i < retStr.Length; i++)
+            string[] pieces = Regex.Split(input, regStr, RegexOptions.IgnoreCase);
+            for (int i = 0; i < pieces.Length; i++)
             {
-                WriteForm.ShowResultText(retStr[i] + "\r\n");
+                WriteForm.ShowResultText(pieces[i] + "\r\n");
             }
             WriteForm.ShowLabel("替换完成");
         }
@@ -79,10 +79,10 @@ namespace Business
 
         public override void ExecRegText(string input, string regStr)
         {
-            MatchCollection retStr = Regex.Matches(input, regStr, RegexOptions.IgnoreCase);
+            MatchCollection matches = Regex.Matches(input, regStr, RegexOptions.IgnoreCase);
             // The count is shown before the matches are listed.
-            WriteForm.ShowLabel("共找到" + retStr.Count + "匹配项");
-            foreach (Match item in retStr)
+            WriteForm.ShowLabel("共找到" + matches.Count + "匹配项");
+            foreach (Match item in matches)
             {
                 // Each match gets a CRLF so that every match appears on its own line.
                 WriteForm.ShowResultText(item.Value + "\r\n");
